@@ -113,7 +113,7 @@ namespace XRefTool.Tests
         }
 
         [Fact]
-        public void AWildcardOrPartialNameOffersTheCloseTypeNames()
+        public void AWildcardNameOffersTheCloseTypeNames()
         {
             using (MainForm form = Search("AC78*"))
             {
