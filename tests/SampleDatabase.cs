@@ -19,7 +19,7 @@ namespace XRefTool.Tests
     {
         private static string folder;
 
-        public static string Make(string path)
+        public static void Make(string path)
         {
             string connectionString = "Data Source=" + path;
             new SqlCeEngine(connectionString).CreateDatabase();
@@ -43,7 +43,6 @@ namespace XRefTool.Tests
                     }
                 }
             }
-            return path;
         }
 
         /// <summary>Points ClientConnection at the sample database, once for the whole run.</summary>
