@@ -106,10 +106,10 @@ namespace OBSARIA.XRefTool.Offline
                                 // restart.
                                 Utilities.CreateShortcut();
 
-                                // Restart starts a new instance and closes this one, but control
-                                // can still return, so UpdateDatabase may run after a successful
-                                // update.
+                                // Exit ends this process right after Restart so that
+                                // UpdateDatabase does not run in the old instance.
                                 Application.Restart();
+                                Environment.Exit(0);
                             }
                             catch (DeploymentDownloadException dde)
                             {
@@ -122,10 +122,8 @@ namespace OBSARIA.XRefTool.Offline
                     }
                     else
                     {
-                        // No update means no restart, but this return also skips the database
-                        // check.
+                        // No update means no restart; the database check below still runs.
                         MessageBox.Show("No update available.","No Update Available", MessageBoxButtons.OK);
-                        return;
                     }
                 }
                 catch (Exception de)

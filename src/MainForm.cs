@@ -364,6 +364,7 @@ namespace OBSARIA.XRefTool.Offline {
                                             this.labelError.Visible = true;
                                         }
                                     }
+                                    rs2.Close();
                                 } else {
                                     if (isExactValue == false) {
                                         this.labelError.Text = string.Format(Resources.MainForm_ErrorNoFoundWithList, searchvalue);
@@ -393,6 +394,7 @@ namespace OBSARIA.XRefTool.Offline {
                         // finding types matching search
                         this.typeNotFound(searchvalue);
                     }
+                    rs.Close();
                 } catch (Exception ex) {
                     // The cursor is reset here as well so the error box is not shown with a wait
                     // cursor.
@@ -474,6 +476,7 @@ namespace OBSARIA.XRefTool.Offline {
                 lvi.SubItems.Add(rd.GetString(colIndexS));
                 this.listViewTable.Items.Add(lvi);
             }
+            rd.Close();
             this.listViewTable.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
         }
 
@@ -490,7 +493,7 @@ namespace OBSARIA.XRefTool.Offline {
                         int colIndexVers = rs.GetOrdinal("version");
                         rs.ReadFirst();
                         this._labelDate = rs.GetDateTime(colIndexDate);
-                        this._version = rs.GetString(colIndexVers);
+                        this._version = this.GetStringValue(rs, colIndexVers);
                         // An empty or NULL version in the database falls back to the assembly's
                         // product version. A NULL lastUpdated makes GetDateTime throw, which the
                         // handler below reports.
@@ -498,6 +501,7 @@ namespace OBSARIA.XRefTool.Offline {
                             this._version = Application.ProductVersion;
                         }
                     }
+                    rs.Close();
 
                 } catch (SqlCeException ex) {
                    MessageBox.Show(ex.Message, "SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -649,6 +653,7 @@ namespace OBSARIA.XRefTool.Offline {
             } else {
                 tmp = false;
             }
+            rd.Close();
             return tmp;
         }
 

@@ -24,7 +24,7 @@ namespace OBSARIA.XRefTool.Offline
                 if ( this.listView != null && this.listView.Items != null && this.listView.Items.Count > 0)
                 {
                     ListViewItem item = this.listView.Items[0];
-                    return item.Tag.ToString(); 
+                    return Convert.ToString(item.Tag); 
                 }
                 return "";
             }

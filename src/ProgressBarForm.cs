@@ -22,6 +22,7 @@ namespace OBSARIA.XRefTool.Offline
         private long totBytes, curBytes, readBytes;    // long for largeval
         private BinaryReader bis;
         private FileStream fos;        
+        private bool closing;          // set once the form is closing, so that Close is not called again
 
         private delegate object refreshGUIDel();
 
@@ -106,19 +107,27 @@ namespace OBSARIA.XRefTool.Offline
         public void completeWork(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Error != null)
+            {
+                if (!this.closing)
+                {
+                    MessageBox.Show(e.Error.Message);
+                    this.CloseProgressBarForm();
+                }
                 return;
+            }
             string dbName ="XRefTool.sdf";
             string databaseWebPath = this.props.databaseWebPath;
             string databasePath = ApplicationDeployment.CurrentDeployment.DataDirectory;
             databasePath = databasePath + "\\" + dbName;
             try
             {
+                // copy download file beside the database first, so that a failed copy keeps the old one
+                File.Copy(localTempFile, databasePath + ".new", true);
                 if (File.Exists(databasePath))
                 {
                     File.Delete(databasePath);
                 }
-                 // copy download file
-                File.Copy(localTempFile, databasePath);
+                File.Move(databasePath + ".new", databasePath);
                 File.Delete(localTempFile);
 
                 CloseProgressBarForm();
@@ -127,6 +136,7 @@ namespace OBSARIA.XRefTool.Offline
             catch (Exception ex)
             {
                 string z = "Error accessing " + databaseWebPath + " - " + ex.Message;
+                MessageBox.Show(z);
             }
         }
         
@@ -161,8 +171,12 @@ namespace OBSARIA.XRefTool.Offline
             float kbcur = curBytes / 1024;
             float kbtot = totBytes / 1024;
 
-            DownloadProgressBar.Maximum = Convert.ToInt32(totBytes);
-            DownloadProgressBar.Value = Convert.ToInt32(curBytes);
+            // ContentLength is -1 when the server sends none; the bar then stays as it is
+            if (totBytes > 0)
+            {
+                DownloadProgressBar.Maximum = Convert.ToInt32(totBytes);
+                DownloadProgressBar.Value = Convert.ToInt32(curBytes);
+            }
             this.percentLBL.Text = kbcur + " KiloByte / " + kbtot + " KiloByte @ " +
             speed + " KB/s";
             return null;
@@ -175,6 +189,7 @@ namespace OBSARIA.XRefTool.Offline
 
         private void ProgressBarForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            this.closing = true;
             this.CloseProgressBarForm();
         }
         
@@ -184,10 +199,11 @@ namespace OBSARIA.XRefTool.Offline
             {
                 worker.CancelAsync();
                 worker.Dispose();
-                fos.Close();
-                bis.Close();
+                fos?.Close();
+                bis?.Close();
                 System.IO.File.Delete(des);
-                this.Close();
+                if (!this.closing)
+                    this.Close();
             }
             catch (Exception ex)
             {

@@ -120,15 +120,6 @@ namespace OBSARIA.XRefTool.Offline
                     // no
                     returncode = 2;
                 }
-                try
-                {
-                    System.IO.File.Delete(remoteversionFilename);
-                }
-                catch (Exception ex)
-                {
-                    string loc = ex.Message;
-                }
-                webClient.Dispose();
                 return returncode;
             }
             catch (System.Net.HttpListenerException ex)
@@ -142,6 +133,18 @@ namespace OBSARIA.XRefTool.Offline
                 string msg = ex.Message;
                 MessageBox.Show(msg);
                 return returncode;
+            }
+            finally
+            {
+                try
+                {
+                    System.IO.File.Delete(remoteversionFilename);
+                }
+                catch (Exception ex)
+                {
+                    string loc = ex.Message;
+                }
+                webClient.Dispose();
             }
 
         }
@@ -162,14 +165,13 @@ namespace OBSARIA.XRefTool.Offline
             try
             {
                 webClient.DownloadFile(databaseWebPath + dbName + ".deploy", databaseZipName);
-                webClient.Dispose();
+                // copy download file beside the database first, so that a failed copy keeps the old one
+                System.IO.File.Copy(databaseZipName, localDatabasePath + ".new", true);
                 if (System.IO.File.Exists(localDatabasePath))
                 {
                     System.IO.File.Delete(localDatabasePath);
                 }
-                // copy download file
-                System.IO.File.Copy(databaseZipName, localDatabasePath);
-                System.IO.File.Delete(databaseZipName);
+                System.IO.File.Move(localDatabasePath + ".new", localDatabasePath);
 
                 returncode = 1;
                 return returncode;
@@ -185,6 +187,11 @@ namespace OBSARIA.XRefTool.Offline
                 string z = ex.Message;
                 MessageBox.Show("returncode : " + returncode + "\n\n localDatabasePath : " + localDatabasePath + "\n\n expception : " + z);
                 return returncode;
+            }
+            finally
+            {
+                webClient.Dispose();
+                System.IO.File.Delete(databaseZipName);
             }
 
         }
