@@ -26,7 +26,7 @@ namespace OBSARIA.XRefTool.Offline {
             try {
                 this.InitializeComponent();
                 this.resources = Resources.ResourceManager;
-                this.clientConnection = ClientConnection.GetIntance();
+                this.clientConnection = ClientConnection.GetInstance();
                 this.ReInitConnection();
                 this.showDisclaimer();
 

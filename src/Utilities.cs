@@ -157,7 +157,7 @@ namespace OBSARIA.XRefTool.Offline
             string dbName ="XRefTool.sdf";            
             string databaseZipName = System.IO.Path.GetTempFileName();
             string databaseWebPath = props.databaseWebPath;
-            string localDatabasePath = ClientConnection.GetIntance().GetFullpath();
+            string localDatabasePath = ClientConnection.GetInstance().GetFullpath();
 
             WebClient webClient = new WebClient();
 

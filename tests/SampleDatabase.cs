@@ -52,7 +52,7 @@ namespace XRefTool.Tests
             {
                 folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
                 Make(Path.Combine(folder, "XRefTool.sdf"));
-                ClientConnection.GetIntance().DatabasePath = folder;
+                ClientConnection.GetInstance().DatabasePath = folder;
             }
         }
 

@@ -76,7 +76,7 @@ namespace XRefTool.Tests
             string served = NewFolder();
             File.WriteAllText(Path.Combine(served, "XRefTool_Version.txt"), "2026-12-01\n");
             File.WriteAllText(Path.Combine(served, "XRefTool.sdf.deploy"), "served database");
-            ClientConnection connection = ClientConnection.GetIntance();
+            ClientConnection connection = ClientConnection.GetInstance();
             string databasePath = connection.DatabasePath;
             IWebProxy proxy = WebRequest.DefaultWebProxy;
             using (UpdateServer server = new UpdateServer(served))

@@ -9,7 +9,7 @@ namespace OBSARIA.XRefTool.Offline.Database
 {
     /// <summary>
     /// Process-wide holder for one SQL Server Compact connection to the password-protected database
-    /// file; get it through GetIntance.
+    /// file; get it through GetInstance.
     /// </summary>
     public class ClientConnection : IDisposable
     {
@@ -90,7 +90,7 @@ namespace OBSARIA.XRefTool.Offline.Database
         /// <summary>
         /// Lazy creation without locking; it relies on being called from a single thread.
         /// </summary>
-        public static ClientConnection GetIntance()
+        public static ClientConnection GetInstance()
         {
             if (_instance == null)
                 _instance = new ClientConnection();
