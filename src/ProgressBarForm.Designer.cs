@@ -4,7 +4,7 @@ namespace OBSARIA.XRefTool.Offline
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.ProgressBar DownloadProgressBar;
-        private System.Windows.Forms.Button ChancelBTN;
+        private System.Windows.Forms.Button CancelBTN;
         private System.Windows.Forms.Label percentLBL;
 
         protected override void Dispose(bool disposing)
@@ -21,7 +21,7 @@ namespace OBSARIA.XRefTool.Offline
         private void InitializeComponent()
         {
             this.DownloadProgressBar = new System.Windows.Forms.ProgressBar();
-            this.ChancelBTN = new System.Windows.Forms.Button();
+            this.CancelBTN = new System.Windows.Forms.Button();
             this.percentLBL = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
@@ -32,15 +32,15 @@ namespace OBSARIA.XRefTool.Offline
             this.DownloadProgressBar.Size = new System.Drawing.Size(335, 30);
             this.DownloadProgressBar.TabIndex = 0;
             // 
-            // ChancelBTN
+            // CancelBTN
             // 
-            this.ChancelBTN.Location = new System.Drawing.Point(354, 13);
-            this.ChancelBTN.Name = "ChancelBTN";
-            this.ChancelBTN.Size = new System.Drawing.Size(85, 30);
-            this.ChancelBTN.TabIndex = 1;
-            this.ChancelBTN.Text = "Cancel";
-            this.ChancelBTN.UseVisualStyleBackColor = true;
-            this.ChancelBTN.Click += new System.EventHandler(this.ChancelBTN_Click);
+            this.CancelBTN.Location = new System.Drawing.Point(354, 13);
+            this.CancelBTN.Name = "CancelBTN";
+            this.CancelBTN.Size = new System.Drawing.Size(85, 30);
+            this.CancelBTN.TabIndex = 1;
+            this.CancelBTN.Text = "Cancel";
+            this.CancelBTN.UseVisualStyleBackColor = true;
+            this.CancelBTN.Click += new System.EventHandler(this.CancelBTN_Click);
             // 
             // percentLBL
             // 
@@ -58,7 +58,7 @@ namespace OBSARIA.XRefTool.Offline
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(449, 65);
             this.Controls.Add(this.percentLBL);
-            this.Controls.Add(this.ChancelBTN);
+            this.Controls.Add(this.CancelBTN);
             this.Controls.Add(this.DownloadProgressBar);
             this.Name = "ProgressBarForm";
             this.Text = "X-Reference : Download Progressbar";

@@ -182,7 +182,7 @@ namespace OBSARIA.XRefTool.Offline
             return null;
         }
 
-        private void ChancelBTN_Click(object sender, System.EventArgs e)
+        private void CancelBTN_Click(object sender, System.EventArgs e)
         {
             this.CloseProgressBarForm();
         }
