@@ -634,7 +634,7 @@ namespace OBSARIA.XRefTool.Offline {
 
         // Checks whether the type name belongs to more than one type
         private bool checkMultiTypes(string searchvalue) {
-            bool tmp = false;
+            bool isMultiType = false;
             SqlCeCommand command = new SqlCeCommand();
             command.Connection = this.clientConnection.GetConnection();
             command.CommandText = Resources.SQL_Multi;
@@ -646,15 +646,15 @@ namespace OBSARIA.XRefTool.Offline {
             if (rd.Read()) {
                 int multi = rd.GetInt32(rd.GetOrdinal("multi"));
                 if (multi > 1) {
-                    tmp = true;
+                    isMultiType = true;
                 } else {
-                    tmp = false;
+                    isMultiType = false;
                 }
             } else {
-                tmp = false;
+                isMultiType = false;
             }
             rd.Close();
-            return tmp;
+            return isMultiType;
         }
 
         #endregion

@@ -155,7 +155,7 @@ namespace OBSARIA.XRefTool.Offline
 
             Settings props = new Settings();            
             string dbName ="XRefTool.sdf";            
-            string databaseZipName = System.IO.Path.GetTempFileName();
+            string localTempFile = System.IO.Path.GetTempFileName();
             string databaseWebPath = props.databaseWebPath;
             string localDatabasePath = ClientConnection.GetInstance().GetFullpath();
 
@@ -164,9 +164,9 @@ namespace OBSARIA.XRefTool.Offline
             //get file 
             try
             {
-                webClient.DownloadFile(databaseWebPath + dbName + ".deploy", databaseZipName);
+                webClient.DownloadFile(databaseWebPath + dbName + ".deploy", localTempFile);
                 // copy download file beside the database first, so that a failed copy keeps the old one
-                System.IO.File.Copy(databaseZipName, localDatabasePath + ".new", true);
+                System.IO.File.Copy(localTempFile, localDatabasePath + ".new", true);
                 if (System.IO.File.Exists(localDatabasePath))
                 {
                     System.IO.File.Delete(localDatabasePath);
@@ -191,7 +191,7 @@ namespace OBSARIA.XRefTool.Offline
             finally
             {
                 webClient.Dispose();
-                System.IO.File.Delete(databaseZipName);
+                System.IO.File.Delete(localTempFile);
             }
 
         }
