@@ -135,7 +135,6 @@ namespace OBSARIA.XRefTool.Offline {
         #region Events
 
         private void listBoxTable_doubleClick(object sender, EventArgs e) {
-            string str = listViewTable.FocusedItem.Text.ToString();
             // The Tag holds the ProductID set in loadCloseTypes, so the cast to int depends on
             // that method filling it.
             int productID = (int)listViewTable.FocusedItem.Tag;
@@ -257,7 +256,7 @@ namespace OBSARIA.XRefTool.Offline {
                         this.panelTable.Visible = true;
                         this.labelTableHeader.Visible = true;
                         
-                        if (isCompetitorOBSARIA == true && isExactValue != false) {
+                        if (isCompetitorOBSARIA && isExactValue) {
                             // make obsaria crossref header visible
                             this.labelCompetitorDetails.Visible = true;
                             this.listViewObsaria.Visible = true;

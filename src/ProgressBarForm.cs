@@ -87,7 +87,6 @@ namespace OBSARIA.XRefTool.Offline
 
                 if (timer.ElapsedMilliseconds >= 1000) // To elapsed a second, timer is running
                 {
-                    speed = 0;
                     speed = loaded / 1024;
                     loaded = 0;
                     timer.Reset();

@@ -129,7 +129,7 @@ namespace OBSARIA.XRefTool.Offline.Database
         /// The connection is disposed but not set to null, so GetConnection afterwards would reuse
         /// the disposed object.
         /// </summary>
-        protected virtual void Dispose(bool @managed)
+        protected virtual void Dispose(bool managed)
         {
             if (null != connection)
                 connection.Dispose();
